@@ -5,7 +5,7 @@ using Xamarin.Forms;
 
 namespace PribeZa.Views
 {
-    class RALLATROTicketView : TicketView
+    public class RALLATROTicketView : TicketView
     {
 		protected override void InitLayout()
         {
