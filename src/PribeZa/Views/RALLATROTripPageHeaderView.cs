@@ -36,7 +36,7 @@ namespace PribeZa.Views
 			};
 
 			// The trip type in the automation id keeps it distinct across page types.
-			searchTextView.SetAutomationProperties($"{_tripType.ToString()}.View.Label.Search");
+			searchTextView.SetAutomationProperties($"{_tripType}.View.Label.Search");
 			//DO NOT READ!
 			searchTextView.SetValue(AutomationProperties.IsInAccessibleTreeProperty, false);
 
